@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Kamerakontroll : MonoBehaviour
+{
+    public Transform target;
+    // Target to follow.
+    public static bool annakvar = false;
+	
+    // Use this for initialization
+    void Start()
+    {
+    }
+
+	void FixedUpdate () {
+	}
+}

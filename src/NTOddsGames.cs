@@ -1,0 +1,41 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Denne scriptet henter inn alle spilltyper som tilbys.
+/// Scriptet lager stjerner basert pa en maxliste. 
+/// </summary>
+public class NTOddsGames : WebFetcher  {
+
+	// IMPORTANT. MaxGameLength is the BIGGEST game top down. All coupons are
+	// put to this length in the Menu.
+	public			int 			maxGameLength;
+	/// <summary>
+	/// Prefab for the list items built from the parsed games.
+	/// </summary>
+	public			UIListItemContainer	scoreFab;
+	public 			bool 	doneWorking;
+	
+	private List<OddsGame> 		output;
+	Dictionary<string,string> 		dict;
+	string theKey;
+	
+	/// <summary>
+	/// Lets a fetch be tried only once.
+	/// </summary>
+	bool didTryFetching;
+
+	protected override void parseStuff (WWW web) {
+	}
+	
+	private void handleGameObject (Dictionary<string,string> inDict) {
+	}
+	
+
+	private void accessData ( JSONObject obj ) {
+	}	
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}
