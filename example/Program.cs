@@ -1,0 +1,70 @@
+// The host's part, which Unity plays in the game: it makes a scene's GameObjects, sends them Start,
+// then steps them at 0.02 s (FixedUpdate, then Update) and prints what the scene shows.
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+public static class Program
+{
+	public static void Main (string[] args)
+	{
+		if (args[0] == "jump") Jump(args.Skip(1).Select(float.Parse).ToList());
+		else Menu(args[1]);
+	}
+
+	public static void Send (string message)
+	{
+		foreach (GameObject g in GameObject.all.ToArray()) g.SendMessage(message);
+	}
+
+	public static void Step (bool tap = false)
+	{
+		Time.deltaTime = 0.02f;
+		Send("FixedUpdate");
+		Input.tap = tap;
+		Send("Update");
+		Input.tap = false;
+	}
+
+	public static HopperMovement JumpScene ()
+	{
+		GameObject.all.Clear();
+		HopperMovement hopper = new GameObject("hopper").AddComponent<HopperMovement>();
+		hopper.hopperen.position = new Vector3(150, 0, 0);
+		new GameObject("wind").AddComponent<WindMaker>();
+		Kamerakontroll kamera = new GameObject("camera").AddComponent<Kamerakontroll>();
+		kamera.target = hopper.hopperen;
+		kamera.transform.position = new Vector3(0, 0, -10);
+		WindDisplay display = new GameObject("wind display").AddComponent<WindDisplay>();
+		display.showBigVersion = true;
+		display.windText.transform.localPosition = new Vector3(0, 10, 0);
+		display.speedText.transform.localPosition = new Vector3(0, 30, 0);
+		SwoshGUIScene swosh = new GameObject("gui").AddComponent<SwoshGUIScene>();
+		swosh.posTarget = kamera.transform;
+		swosh.lookTarget = hopper.hopperen;
+		Send("Start");
+		return hopper;
+	}
+
+	static void Jump (List<float> taps)
+	{
+		HopperMovement hopper = JumpScene();
+		WindDisplay display = Object.FindObjectOfType<WindDisplay>();
+		for (int i = 1; i <= 1000; i++) {
+			Step(taps.Any(t => Mathf.Abs(t - i * 0.02f) < 0.01f));
+			if (i % 25 == 0)
+				System.Console.WriteLine("{0,5:0.00} s  x {1,6:0.0}  y {2,6:0.0}  {3} | {4} | {5}", i * 0.02f, hopper.hopperen.position.x, hopper.hopperen.position.y,
+					display.speedText.Text, display.windText.Text, JumperInterfaceInterface.satsComment);
+		}
+		System.Console.WriteLine("length {0} m  marks {1} {2} {3} {4} {5}  score {6:0.0}{7}", JumperInterfaceInterface.jumpLength,
+			JumperInterfaceInterface.style1, JumperInterfaceInterface.style2, JumperInterfaceInterface.style3, JumperInterfaceInterface.style4,
+			JumperInterfaceInterface.style5, JumperInterfaceInterface.score, JumperInterfaceInterface.fall ? "  (fall)" : "");
+	}
+
+	static void Menu (string data)
+	{
+		GameObject.all.Clear();
+		Send("Start");
+		for (int i = 0; i < 5; i++) Step();
+	}
+}
