@@ -10,5 +10,6 @@ public class DummyHillBuilder : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		vb.PrecalcLengthFromX();
 	}
 }
