@@ -114,7 +114,11 @@ public class HopperMovement : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		
+		vb.PrecalcLengthFromX();
+		BodyTex = new Texture2D[] { BodyTex0, BodyTex1, BodyTex2, BodyTex3, BodyTex4, BodyTex5, BodyTex6, BodyTex7, BodyTex8, BodyTex9, BodyTex10, BodyTex11, BodyTex12, BodyTex13, BodyTex14, BodyTex15, BodyTex16, BodyTex17, BodyTex18 };
+		HjelmTex = new Texture2D[] { HjelmTex0, HjelmTex1, HjelmTex2, HjelmTex3, HjelmTex4, HjelmTex5, HjelmTex6, HjelmTex7, HjelmTex8, HjelmTex9, HjelmTex10, HjelmTex11, HjelmTex12, HjelmTex13, HjelmTex14, HjelmTex15, HjelmTex16, HjelmTex17, HjelmTex18 };
+		startX = hopperen.position.x;
+		Reset();
 	}
 	
 	/// <summary>
@@ -126,17 +130,67 @@ public class HopperMovement : MonoBehaviour {
 	}
 	
 	void UpdatePositionAlongCurve () {
+		Vector2 here = vb.ae1.PointAtX(x), along = vb.ae1.PointAtX(x + 0.1f) - here;
+		along = along / along.magnitude;
+		// Sped up by the slope, slowed by friction.
+		groundVelocity = Mathf.Max(0, groundVelocity + (-along.y * groundVelocityConstant - friksjon * groundVelocity) * Time.deltaTime);
+		groundVelocityX = groundVelocity * along.x;
+		x = Mathf.Min(x + groundVelocityX * Time.deltaTime, vb.wEnd);
+		hopperen.position = new Vector3(x, vb.ae1.PointAtX(x).y, hopperen.position.z);
 	}
 	
 	void luftanim () {
+		hopperMedSki.rotation = Quaternion.AngleAxis(-rotationZ, Vector3.forward);
+		if (rotationZ > 35) panikk_fram = true;
+		if (rotationZ < -35) panikk_bak = true;
 	}
 	void Update () {
+		if (JumperInterfaceInterface.pleaseReset) Reset();
+		JumperInterfaceInterface.isAcceptingRotationInput = state == "air";
+		if (state == "air") inputRotationZ = Input.GetAxis("Horizontal");
+		if (!Input.GetMouseButtonDown(0)) return;
+		if (state == "top" && JumperInterfaceInterface.isReadyToStart) {
+			LetGo();
+		} else if (state == "inrun" && !satset) {
+			// The nearer the edge the takeoff is pressed, the stronger the push.
+			satset = true;
+			accY = 12 * Mathf.Clamp01(1 - (vb.wJump - x) / 25);
+		} else if (state == "air") {
+			if (!satsFerdig && stateTime < 0.2f) LateJump();
+			else JumperInterfaceInterface.isReadyToLand = true;
+		}
 	}
 	
 	void UpdatePositionInAir () {
+		rotationZ += inputRotationZ * 60 * Time.deltaTime;
+		luftanim();
+		float speed = Mathf.Sqrt(groundVelocityX * groundVelocityX + accY * accY);
+		float lift = (0.01f * speed * speed + WindMaker.wind) * Mathf.Max(0, 1 - Mathf.Abs(rotationZ) / 45);
+		groundVelocityX -= luftmotstandskonstant * speed * groundVelocityX * Time.deltaTime;
+		accY += (lift - gvc - luftmotstandskonstant * speed * accY) * Time.deltaTime;
+		x += groundVelocityX * Time.deltaTime;
+		hopperen.position = new Vector3(x, hopperen.position.y + accY * Time.deltaTime, hopperen.position.z);
+		if (hopperen.position.y <= vb.ae1.PointAtX(x).y) ToGround(JumperInterfaceInterface.isReadyToLand ? "telemark" : "parallel");
 	}
 	
 	void FixedUpdate () {
+		stateTime += Time.deltaTime;
+		if (state == "air") {
+			UpdatePositionInAir();
+		} else if (groundVelocity > 0) {
+			UpdatePositionAlongCurve();
+			if (state != "inrun" && groundVelocity < 0.5f) {
+				groundVelocity = 0;
+				sprut.emit = false;
+			}
+		}
+		if (state == "inrun") {
+			JumperInterfaceInterface.jumpSpeed = groundVelocity * 3.6f;
+			JumperInterfaceInterface.showJumpSpeed = true;
+			JumperInterfaceInterface.isReadyToJump = x > vb.wJump - 25;
+			if (x >= vb.wJump && satset) Jump();
+			else if (x >= vb.wJump) PassiveJump();
+		}
 	}
 	
 	//////////////////////////////
@@ -144,37 +198,94 @@ public class HopperMovement : MonoBehaviour {
 	///////////////////////////////
 	
 	void Reset () {
+		x = startX;
+		SetState("top");
+		groundVelocity = groundVelocityX = accY = rotationZ = inputRotationZ = 0;
+		satset = satsFerdig = panikk_fram = panikk_bak = false;
+		hopperen.position = new Vector3(x, vb.ae1.PointAtX(x).y, hopperen.position.z);
+		hopperMedSki.rotation = Quaternion.AngleAxis(0, Vector3.forward);
+		JumperInterfaceInterface.isReadyToJump = JumperInterfaceInterface.isReadyToLand = JumperInterfaceInterface.showJumpSpeed = false;
+		JumperInterfaceInterface.showSatsComment = JumperInterfaceInterface.jumpLengthStyleAndScoreIsReady = JumperInterfaceInterface.pleaseReset = false;
+		DingDongSound.Play();
+		dressup();
 	}
 	
 	void dressup () {
+		RendererTilDressen.material.mainTexture = BodyTex[JumperInterfaceInterface.country];
+		RendererTilHjelm.material.mainTexture = HjelmTex[JumperInterfaceInterface.country];
 	}
 	
 	void LetGo () {
+		SetState("inrun");
+		// The curve's units are not metres: the push along the slope and the flight's gravity are its own.
+		groundVelocity = 1;
+		groundVelocityConstant = 170;
+		gvc = 30;
+		friksjon = 0.05f;
+		luftmotstandskonstant = 0.002f;
+		sprut.emit = true;
+		OvarennSound.Play();
 	}
 
 	//=========== Landing og Fall ==============="
 	
 	void Land (string landingstype) {
+		SetState("landed");
+		UnnarennSound.Play();
+		CrowdSound.Play();
+		JumperInterfaceInterface.sendResult(jumpLength, landingstype == "telemark" ? nedslagskvalitet + 1.5f : nedslagskvalitet, false);
 	}
 	
 	void Fall (string falltype) {
+		SetState("fall");
+		FallSound.Play();
+		fallrotasjonY = falltype == "fram" ? -90 : 90;
+		hopperMedSki.rotation = Quaternion.AngleAxis(fallrotasjonY, Vector3.forward);
+		JumperInterfaceInterface.sendResult(jumpLength, nedslagskvalitet, true);
 	}
  	
 	void ToGround (string landingstype) {
+		int i = (int)(x - vb.wInrun);
+		jumpLength = Mathf.Round(Mathf.Lerp(vb.precalcLength[i], vb.precalcLength[i + 1], x - vb.wInrun - i) * 2) / 2;
+		recordLength = Mathf.Max(recordLength, jumpLength);
+		nedslagskvalitet = 17 - Mathf.Abs(rotationZ) / 10;
+		groundVelocity = groundVelocityX;
+		groundVelocityConstant = 0;
+		friksjon = 1;
+		sprut.emit = tuppsprut.emit = true;
+		if (panikk_fram || panikk_bak) Fall(panikk_fram ? "fram" : "bak");
+		else Land(landingstype);
 	}
 	
 	void Jump () {
+		satsFerdig = true;
+		JumperInterfaceInterface.satsComment = accY > 10 ? "Perfekt sats!" : accY > 5 ? "God sats" : "Tidlig sats";
+		SatsSound.Play();
+		ToAir();
 	}
 	
 	void LateJump () {
+		satsFerdig = true;
+		accY = 4;
+		JumperInterfaceInterface.satsComment = "Sen sats";
+		SatsSound.Play();
+		ToAir();
 	}
 	
 	void PassiveJump () {
+		JumperInterfaceInterface.satsComment = "Ingen sats";
+		ToAir();
 	}
 
 	
 	// ============= Luftsing og Bakketur ====================
 	
 	void ToAir () {
+		SetState("air");
+		JumperInterfaceInterface.showSatsComment = true;
+		JumperInterfaceInterface.isReadyToJump = false;
+		sprut.emit = false;
+		AirSound.Play();
+		WindSound.Play();
 	}
 }

@@ -51,5 +51,14 @@ public class JumperInterfaceInterface
     
     public static void sendResult (float jLength, float stil, bool f)
     {
+        jumpLength = jLength;
+        fall = f;
+        float[] marks = new float[5];
+        for (int i = 0; i < 5; i++)
+            marks[i] = Mathf.Min(f ? 10 : 20, Mathf.Round((stil + Random.Range(-0.5f, 0.5f)) * 2) / 2);
+        style1 = marks[0]; style2 = marks[1]; style3 = marks[2]; style4 = marks[3]; style5 = marks[4];
+        System.Array.Sort(marks);
+        score = 120 + 1.2f * (jLength - 195) + marks[1] + marks[2] + marks[3];
+        jumpLengthStyleAndScoreIsReady = true;
     }
 }

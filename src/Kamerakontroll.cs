@@ -12,5 +12,6 @@ public class Kamerakontroll : MonoBehaviour
     }
 
 	void FixedUpdate () {
+		transform.position = new Vector3(target.position.x, target.position.y, transform.position.z);
 	}
 }

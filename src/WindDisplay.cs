@@ -32,5 +32,7 @@ public class WindDisplay : MonoBehaviour {
 			windText.transform.localPosition = new Vector3(windText.transform.localPosition.x, 0, windText.transform.localPosition.z);
 			speedText.transform.localPosition = new Vector3(speedText.transform.localPosition.x, 0, speedText.transform.localPosition.z);
 		}
+		windText.Text = WindMaker.wind.ToString("0.0") + " m/s";
+		speedText.Text = JumperInterfaceInterface.showJumpSpeed ? JumperInterfaceInterface.jumpSpeed.ToString("0") + " km/h" : "";
 	}
 }
