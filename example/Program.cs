@@ -61,10 +61,38 @@ public static class Program
 			JumperInterfaceInterface.style5, JumperInterfaceInterface.score, JumperInterfaceInterface.fall ? "  (fall)" : "");
 	}
 
-	static void Menu (string data)
+	static T List<T> (string name, string url) where T : WebFetcher
+	{
+		GameObject g = new GameObject(name);
+		g.AddComponent<ObteVioUIScrollList>().viewableArea = new Vector2(300, 200);
+		g.GetComponent<ObteVioUIScrollList>().itemSpacing = 30;
+		T fetcher = g.AddComponent<T>();
+		fetcher.url = url;
+		return fetcher;
+	}
+
+	public static void MenuScene (string data)
 	{
 		GameObject.all.Clear();
+		List<NTOddsGames>("games", data + "games.json").maxGameLength = 5;
+		List<NTOddsNews>("news", data + "news.json");
+		NTOddsBombe bombe = new GameObject("bombe").AddComponent<NTOddsBombe>();
+		bombe.url = data + "campaigns.json";
+		bombe.maxCharacters = 3;
+		bombe.oddsLines = Enumerable.Range(0, 4).Select(i => new GameObject("line").AddComponent<SpriteText>()).ToArray();
+		new GameObject("fetcher").AddComponent<NTOddsFetcher>().url = data + "campaigns.json";
 		Send("Start");
-		for (int i = 0; i < 5; i++) Step();
+		Step();
+	}
+
+	static void Menu (string data)
+	{
+		MenuScene(data);
+		foreach (WebFetcher list in new WebFetcher[] { Object.FindObjectOfType<NTOddsGames>(), Object.FindObjectOfType<NTOddsNews>() }) {
+			if (list.wasError) System.Console.WriteLine(list.name + ": could not be fetched");
+			foreach (UIListItemContainer item in list.GetComponent<ObteVioUIScrollList>().items)
+				System.Console.WriteLine("{0,-6} {1,5}  {2}", list.name, item.transform.localPosition.y, item.Text);
+		}
+		foreach (SpriteText line in Object.FindObjectOfType<NTOddsBombe>().oddsLines) System.Console.WriteLine("campaign  " + line.Text);
 	}
 }

@@ -28,13 +28,21 @@ public class NTOddsFetcher : MonoBehaviour {
 	private string theKey;
 	
 	private void handleGameObject (Dictionary<string,string> inDict) {
+		output.Add(inDict);
 	}
 	
 
 	private void accessData ( JSONObject obj ) {
+		obj.Walk(ref dict, ref theKey, handleGameObject);
 	}	
 	
 	// Update is called once per frame
 	void Update () {
+		if (parseDone) return;
+		WWW web = new WWW(url);
+		wasError = web.error != null;
+		output = new ArrayList();
+		if (!wasError) accessData(JSONObject.Parse(web.text));
+		parseDone = true;
 	}
 }

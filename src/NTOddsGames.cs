@@ -26,16 +26,34 @@ public class NTOddsGames : WebFetcher  {
 	bool didTryFetching;
 
 	protected override void parseStuff (WWW web) {
+		output = new List<OddsGame>();
+		accessData(JSONObject.Parse(web.text));
+		ObteVioUIScrollList list = GetComponent<ObteVioUIScrollList>();
+		list.setFixedNumOfItems(maxGameLength);
+		foreach (OddsGame game in output) {
+			UIListItemContainer item = Instantiate(scoreFab);
+			item.Text = game.headline + " | " + game.subline + " | " + (game.liveGame ? "live " : "") + game.score;
+			list.AddItem(item);
+		}
+		doneWorking = true;
 	}
 	
 	private void handleGameObject (Dictionary<string,string> inDict) {
+		OddsGame game;
+		game.headline = inDict["headline"];
+		game.subline = inDict["subline"];
+		game.liveGame = inDict["liveGame"] == "true";
+		game.score = inDict["score"];
+		output.Add(game);
 	}
 	
 
 	private void accessData ( JSONObject obj ) {
+		obj.Walk(ref dict, ref theKey, handleGameObject);
 	}	
 	
 	// Update is called once per frame
 	void Update () {
+		doProgressionFeedback();
 	}
 }

@@ -19,12 +19,22 @@ public class NTOddsNews : WebFetcher  {
 	string theKey;
 	
 	protected override void parseStuff (WWW web) {
+		output = new List<string>();
+		accessData(JSONObject.Parse(web.text));
+		foreach (string headline in output) {
+			UIListItemContainer item = Instantiate(scoreFab);
+			item.Text = headline;
+			GetComponent<ObteVioUIScrollList>().AddItem(item);
+		}
+		doneWorking = true;
 	}
 	
 	private void handleGameObject (Dictionary<string,string> inDict) {
+		output.Add(inDict["headline"]);
 	}
 	
 
 	private void accessData ( JSONObject obj ) {
+		obj.Walk(ref dict, ref theKey, handleGameObject);
 	}	
 }

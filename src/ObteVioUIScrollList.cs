@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class ObteVioUIScrollList : UIScrollList {
 	
+	int fixedNumOfItems = -1;
 	
 	/// <summary>
 	/// This is a little hack on UIScrollList:public void FixedNumOfItems(int i) Call this before Start ()!
@@ -14,9 +15,16 @@ public class ObteVioUIScrollList : UIScrollList {
 	/// spilltype, and made UIListItems etc.
 	/// </summary>
 	public void setFixedNumOfItems (int i) {
+		fixedNumOfItems = i;
 	}
 	
 	protected override void PositionVertically (bool updateExtents) {
+		if (fixedNumOfItems == -1) {
+			base.PositionVertically(updateExtents);
+			return;
+		}
+		for (int i = 0; i < items.Count; i++)
+			items[i].transform.localPosition = new Vector3(0, -i * viewableArea.y / fixedNumOfItems, 0);
 	}
 	
 	/// <summary>

@@ -17,9 +17,12 @@ public class WebFetcher : MonoBehaviour {
 	public bool wasError;
 	
 	public string url;
+	protected WWW web;
 	
 	// Use this for initialization
 	void Start () {
+		web = new WWW(url);
+		inFetching = true;
 	}
 	
 	/// <summary>
@@ -29,10 +32,17 @@ public class WebFetcher : MonoBehaviour {
 	}
 	
 	public void doProgressionFeedback () {
-		
+		if (inFetching && web.isDone) {
+			inFetching = false;
+			wasError = web.error != null;
+			if (!wasError) parseStuff(web);
+		}
+		progressAnim.active = inFetching;
+		errorMessage.active = wasError;
 	}
 	
 	// Update is called once per frame
 	void Update () {
+		doProgressionFeedback();
 	}
 }
