@@ -23,26 +23,33 @@ public class LottoBanner : SingletonSpawner {
 	private TorraRoFetcher fetcher;
 	public bool doDebugSwitch;
 	bool isPressingLotto = false;
+	string url;
 	
 	public void setTexture (Texture2D lottoTexture) {
+		lottoRenderer.material.mainTexture = lottoTexture;
 	}
 	
 	
 	public void setUrlToButton (string url) {
+		this.url = url;
 	}
 	
 	
 	private void ValDelegate(ref POINTER_INFO ptr) {
+		if (ptr.evt == POINTER_INFO.INPUT_EVENT.TAP) onPress();
 	}
 	
 	// Use this for initialization
 	void Start () {
+		fetcher = FindObjectOfType<TorraRoFetcher>();
+		GetComponent<UIButton>().SetInputDelegate(ValDelegate);
 	}
 	
 	/// <summary>
 	/// Called on press. Go to link.
 	/// </summary>
 	public void onPress () {
+		Application.OpenURL(url);
 	}
 	
 	// Update is called once per frame

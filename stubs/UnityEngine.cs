@@ -133,7 +133,10 @@ namespace UnityEngine
 			foreach (Component c in components.ToArray())
 				for (Type t = c.GetType(); t != null; t = t.BaseType) {
 					MethodInfo m = t.GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes);
-					if (m != null) { m.Invoke(c, null); break; }
+					if (m == null) continue;
+					// As in Unity, an exception is logged and the other components still get the message.
+					try { m.Invoke(c, null); } catch (TargetInvocationException e) { Console.WriteLine(e.InnerException); }
+					break;
 				}
 		}
 	}
