@@ -31,6 +31,8 @@ public static class Program
 		GameObject.all.Clear();
 		HopperMovement hopper = new GameObject("hopper").AddComponent<HopperMovement>();
 		hopper.hopperen.position = new Vector3(150, 0, 0);
+		foreach (var field in typeof(HopperMovement).GetFields())
+			if (field.FieldType == typeof(Texture2D)) field.SetValue(hopper, new Texture2D { name = field.Name });
 		new GameObject("wind").AddComponent<WindMaker>();
 		Kamerakontroll kamera = new GameObject("camera").AddComponent<Kamerakontroll>();
 		kamera.target = hopper.hopperen;
@@ -81,6 +83,12 @@ public static class Program
 		bombe.maxCharacters = 3;
 		bombe.oddsLines = Enumerable.Range(0, 4).Select(i => new GameObject("line").AddComponent<SpriteText>()).ToArray();
 		new GameObject("fetcher").AddComponent<NTOddsFetcher>().url = data + "campaigns.json";
+		TorraRoFetcher torraRo = new GameObject("torraro").AddComponent<TorraRoFetcher>();
+		torraRo.url = data + "banner.json";
+		torraRo.autoStart = true;
+		new GameObject("banner").AddComponent<UIButton>().gameObject.AddComponent<LottoBanner>();
+		new GameObject("player setup").AddComponent<PlayerSetup>();
+		new GameObject("settings").AddComponent<settingsScreen>();
 		Send("Start");
 		Step();
 	}
@@ -93,6 +101,36 @@ public static class Program
 			foreach (UIListItemContainer item in list.GetComponent<ObteVioUIScrollList>().items)
 				System.Console.WriteLine("{0,-6} {1,5}  {2}", list.name, item.transform.localPosition.y, item.Text);
 		}
-		foreach (SpriteText line in Object.FindObjectOfType<NTOddsBombe>().oddsLines) System.Console.WriteLine("campaign  " + line.Text);
+		foreach (SpriteText odds in Object.FindObjectOfType<NTOddsBombe>().oddsLines) System.Console.WriteLine("campaign  " + odds.Text);
+		LottoBanner banner = Object.FindObjectOfType<LottoBanner>();
+		System.Console.WriteLine("banner {0} -> {1}", banner.lottoRenderer.material.mainTexture.name, Object.FindObjectOfType<TorraRoFetcher>().banner_link_url);
+		PlayerSetup setup = Object.FindObjectOfType<PlayerSetup>();
+		settingsScreen settings = Object.FindObjectOfType<settingsScreen>();
+		string line;
+		while ((line = System.Console.ReadLine()) != null) {
+			string[] w = line.Split(' ');
+			if (line == "tap banner") banner.GetComponent<UIButton>().OnInput(new POINTER_INFO { evt = POINTER_INFO.INPUT_EVENT.TAP });
+			if (w[0] == "player" || w[0] == "remove") setup.setPlayerIndex(int.Parse(w[1]));
+			if (w[0] == "player") {
+				setup.setPlayerText(w[2], w[3]);
+				setup.setPlayerFlag(int.Parse(w[4]));
+				setup.updatePlayerInfo();
+			}
+			if (w[0] == "remove") setup.removePlayer();
+			if (w[0] == "toggle") Toggle(settings, w[1]);
+			Step();
+			if (w[0] == "player" || w[0] == "remove")
+				for (int i = 0; i < setup.boxList.names.Count; i++)
+					System.Console.WriteLine("player {0}: {1} {2} flag {3}", i, setup.boxList.names[i], setup.boxList.numbers[i], setup.boxList.flags[i]);
+			if (w[0] == "toggle")
+				System.Console.WriteLine("music {0}  sounds {1}  3g {2}  volume {3}", PlayerPrefs.GetInt("music", 1), JumperInterfaceInterface.soundIsOn, PlayerPrefs.GetInt("3g", 1), AudioListener.volume);
+		}
+	}
+
+	public static void Toggle (settingsScreen settings, string name)
+	{
+		UIStateToggleBtn button = name == "music" ? settings.music : name == "sounds" ? settings.sounds : settings.net3g;
+		button.ToggleState();
+		settings.gameObject.SendMessage(name == "music" ? "musicSwitch" : name == "sounds" ? "soundsSwitch" : "net3GSwitch");
 	}
 }

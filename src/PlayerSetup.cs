@@ -29,30 +29,44 @@ public class PlayerSetup : MonoBehaviour
 	
 	void Start()
 	{
+		inputBoxes.transform.localPosition = new Vector3(inputBoxes.transform.localPosition.x, pixelHack, inputBoxes.transform.localPosition.z);
 	}
 	
 	public void removePlayer()
 	{
+		boxList.names.RemoveAt(playerIndex);
+		boxList.numbers.RemoveAt(playerIndex);
+		boxList.flags.RemoveAt(playerIndex);
 	}
 	
 	public void updatePlayerInfo()
 	{
+		if (playerIndex < boxList.names.Count) removePlayer();
+		boxList.names.Insert(playerIndex, playerName.Text);
+		boxList.numbers.Insert(playerIndex, playerNumber.Text);
+		boxList.flags.Insert(playerIndex, superFlag.flagIndex);
 	}
 	
 	void Update ()
 	{
+		removeButton.active = playerIndex < boxList.names.Count;
 	}
 	
 	public void setPlayerIndex (int i)
 	{
+		playerIndex = i;
 	}
 	
 	public void setPlayerText(string name, string tlf)
 	{
+		playerName.Text = name;
+		playerNumber.Text = tlf;
 	}
 	
 	public void setPlayerFlag (int flagIndex)
 	{
+		superFlag.flagIndex = flagIndex;
+		superDrakt.setDrakt(flagIndex);
 	}
 	
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
 
 public class SuperFlag : MonoBehaviour {
+	public int flagIndex;
 }

@@ -8,22 +8,29 @@ using UnityEngine;
 public class settingsScreen : MonoBehaviour {
 	
 	/// <summary>
-	/// Toggle buttons for music, sounds and mobile data; their handlers below do nothing yet.
+	/// Toggle buttons for music, sounds and mobile data.
 	/// </summary>
 	public UIStateToggleBtn music;
 	public UIStateToggleBtn sounds;
 	public UIStateToggleBtn net3g;
 	
 	void Start () {
+		music.SetToggleState(PlayerPrefs.GetInt("music", 1));
+		sounds.SetToggleState(JumperInterfaceInterface.soundIsOn ? 1 : 0);
+		net3g.SetToggleState(PlayerPrefs.GetInt("3g", 1));
 	}
 	
 	public void musicSwitch () {
+		PlayerPrefs.SetInt("music", music.StateNum);
 	}
 	
 	public void soundsSwitch () {
+		JumperInterfaceInterface.soundIsOn = sounds.StateNum == 1;
+		AudioListener.volume = sounds.StateNum;
 	}
 	
 	public void net3GSwitch () {
+		PlayerPrefs.SetInt("3g", net3g.StateNum);
 	}
 	
 	void Update () {

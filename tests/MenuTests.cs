@@ -44,4 +44,50 @@ public class MenuTests
 		Assert.Empty(games.GetComponent<ObteVioUIScrollList>().items);
 		Assert.True(Object.FindObjectOfType<NTOddsFetcher>().wasError);
 	}
+
+	[Fact]
+	public void TheBannerShowsTheServersImageAndATapOpensItsLink ()
+	{
+		Program.MenuScene(Data);
+		StringWriter printed = new StringWriter();
+		System.Console.SetOut(printed);
+		Object.FindObjectOfType<LottoBanner>().GetComponent<UIButton>().OnInput(new POINTER_INFO { evt = POINTER_INFO.INPUT_EVENT.TAP });
+		Texture2D texture = Object.FindObjectOfType<LottoBanner>().lottoRenderer.material.mainTexture;
+		Assert.Equal(Data + "banner.png", texture.name);
+		Assert.Equal("OpenURL https://example.com/lotto\n", printed.ToString());
+		Assert.Same(texture, new TextureWWWCacher().getTexture(Data + "banner.png"));
+	}
+
+	[Fact]
+	public void RemovingTheFirstOfTwoPlayersKeepsTheSecondAndItsFlagDressesTheJumper ()
+	{
+		Program.MenuScene(Data);
+		PlayerSetup setup = Object.FindObjectOfType<PlayerSetup>();
+		foreach (var (index, name, flag) in new[] { (0, "Kari", 3), (1, "Ola", 5) }) {
+			setup.setPlayerIndex(index);
+			setup.setPlayerText(name, name + "'s phone");
+			setup.setPlayerFlag(flag);
+			setup.updatePlayerInfo();
+		}
+		setup.setPlayerIndex(0);
+		setup.removePlayer();
+		Assert.Equal(new[] { "Ola" }, setup.boxList.names);
+		Assert.Equal(new[] { "Ola's phone" }, setup.boxList.numbers);
+		Assert.Equal(new[] { 5 }, setup.boxList.flags);
+		Assert.Equal("BodyTex5", Program.JumpScene().RendererTilDressen.material.mainTexture.name);
+	}
+
+	[Fact]
+	public void EachSettingsToggleSwitchesItsStoredStateAndBack ()
+	{
+		Program.MenuScene(Data);
+		settingsScreen settings = Object.FindObjectOfType<settingsScreen>();
+		for (int state = 0; state < 2; state++) {
+			foreach (string name in new[] { "music", "sounds", "3g" }) Program.Toggle(settings, name);
+			Assert.Equal(state, PlayerPrefs.GetInt("music", -1));
+			Assert.Equal(state == 1, JumperInterfaceInterface.soundIsOn);
+			Assert.Equal(state, AudioListener.volume);
+			Assert.Equal(state, PlayerPrefs.GetInt("3g", -1));
+		}
+	}
 }
