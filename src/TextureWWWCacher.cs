@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-/// <summary>
-/// Downloads each texture once, and keeps it for every cacher.
-/// </summary>
+// Downloads each texture once, and keeps it for every cacher.
 public class TextureWWWCacher
 {
 	static Dictionary<string, Texture2D> textures = new Dictionary<string, Texture2D>();
