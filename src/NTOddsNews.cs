@@ -21,10 +21,11 @@ public class NTOddsNews : WebFetcher  {
 	protected override void parseStuff (WWW web) {
 		output = new List<string>();
 		accessData(JSONObject.Parse(web.text));
+		ObteVioUIScrollList list = GetComponent<ObteVioUIScrollList>();
 		foreach (string headline in output) {
 			UIListItemContainer item = Instantiate(scoreFab);
 			item.Text = headline;
-			GetComponent<ObteVioUIScrollList>().AddItem(item);
+			list.AddItem(item);
 		}
 		doneWorking = true;
 	}
