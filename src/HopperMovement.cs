@@ -71,14 +71,14 @@ public class HopperMovement : MonoBehaviour {
 	/// Horizontal position along the hill, which the curve turns into a point.
 	/// </summary>
 	float x;//special variable that will tell a delegating vector where the jumper is going to go.
-	float accY;
+	float velocityY;
 	float groundVelocity;	//sammenstillet fart
 	float groundVelocityX;	//horisontell fartkomponent
 	/// <summary>
 	/// Both start at zero and stay there until the run sets them.
 	/// </summary>
 	float groundVelocityConstant = 0;
-	float gvc = 0;
+	float gravity = 0;
 	float friksjon;
 	float jumpLength = 0;
 	float recordLength = 0;
@@ -154,7 +154,7 @@ public class HopperMovement : MonoBehaviour {
 		} else if (state == "inrun" && !satset) {
 			// The nearer the edge the takeoff is pressed, the stronger the push.
 			satset = true;
-			accY = 12 * Mathf.Clamp01(1 - (vb.wJump - x) / 25);
+			velocityY = 12 * Mathf.Clamp01(1 - (vb.wJump - x) / 25);
 		} else if (state == "air") {
 			if (!satsFerdig && stateTime < 0.2f) LateJump();
 			else JumperInterfaceInterface.isReadyToLand = true;
@@ -164,12 +164,12 @@ public class HopperMovement : MonoBehaviour {
 	void UpdatePositionInAir () {
 		rotationZ += inputRotationZ * 60 * Time.deltaTime;
 		luftanim();
-		float speed = Mathf.Sqrt(groundVelocityX * groundVelocityX + accY * accY);
+		float speed = Mathf.Sqrt(groundVelocityX * groundVelocityX + velocityY * velocityY);
 		float lift = (0.01f * speed * speed + WindMaker.wind) * Mathf.Max(0, 1 - Mathf.Abs(rotationZ) / 45);
 		groundVelocityX -= luftmotstandskonstant * speed * groundVelocityX * Time.deltaTime;
-		accY += (lift - gvc - luftmotstandskonstant * speed * accY) * Time.deltaTime;
+		velocityY += (lift - gravity - luftmotstandskonstant * speed * velocityY) * Time.deltaTime;
 		x += groundVelocityX * Time.deltaTime;
-		hopperen.position = new Vector3(x, hopperen.position.y + accY * Time.deltaTime, hopperen.position.z);
+		hopperen.position = new Vector3(x, hopperen.position.y + velocityY * Time.deltaTime, hopperen.position.z);
 		if (hopperen.position.y <= vb.ae1.PointAtX(x).y) ToGround(JumperInterfaceInterface.isReadyToLand ? "telemark" : "parallel");
 	}
 	
@@ -200,7 +200,7 @@ public class HopperMovement : MonoBehaviour {
 	void Reset () {
 		x = startX;
 		SetState("top");
-		groundVelocity = groundVelocityX = accY = rotationZ = inputRotationZ = 0;
+		groundVelocity = groundVelocityX = velocityY = rotationZ = inputRotationZ = 0;
 		satset = satsFerdig = panikk_fram = panikk_bak = false;
 		hopperen.position = new Vector3(x, vb.ae1.PointAtX(x).y, hopperen.position.z);
 		hopperMedSki.rotation = Quaternion.AngleAxis(0, Vector3.forward);
@@ -220,7 +220,7 @@ public class HopperMovement : MonoBehaviour {
 		// The curve's units are not metres: the push along the slope and the flight's gravity are its own.
 		groundVelocity = 1;
 		groundVelocityConstant = 170;
-		gvc = 30;
+		gravity = 30;
 		friksjon = 0.05f;
 		luftmotstandskonstant = 0.002f;
 		sprut.emit = true;
@@ -259,14 +259,14 @@ public class HopperMovement : MonoBehaviour {
 	
 	void Jump () {
 		satsFerdig = true;
-		JumperInterfaceInterface.satsComment = accY > 10 ? "Perfekt sats!" : accY > 5 ? "God sats" : "Tidlig sats";
+		JumperInterfaceInterface.satsComment = velocityY > 10 ? "Perfekt sats!" : velocityY > 5 ? "God sats" : "Tidlig sats";
 		SatsSound.Play();
 		ToAir();
 	}
 	
 	void LateJump () {
 		satsFerdig = true;
-		accY = 4;
+		velocityY = 4;
 		JumperInterfaceInterface.satsComment = "Sen sats";
 		SatsSound.Play();
 		ToAir();
