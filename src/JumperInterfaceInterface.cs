@@ -54,7 +54,7 @@ public class JumperInterfaceInterface
         jumpLength = jLength;
         fall = f;
         float[] marks = new float[5];
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < marks.Length; i++)
             marks[i] = Mathf.Min(f ? 10 : 20, Mathf.Round((stil + Random.Range(-0.5f, 0.5f)) * 2) / 2);
         style1 = marks[0]; style2 = marks[1]; style3 = marks[2]; style4 = marks[3]; style5 = marks[4];
         System.Array.Sort(marks);

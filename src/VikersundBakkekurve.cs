@@ -53,7 +53,7 @@ public class VikersundBakkekurve
 		// Control points lean along the neighbours; a neighbour beyond an end or across the edge T is the point itself.
 		System.Func<int, Vector2> tangent = i => (p[i == 7 || i == 3 ? i : i + 1] - p[i == 0 || i == 3 ? i : i - 1]) / 6;
 		Bezier[] s = new Bezier[7];
-		for (int i = 0; i < 7; i++) {
+		for (int i = 0; i < s.Length; i++) {
 			s[i] = new Bezier(p[i], p[i] + tangent(i), p[i + 1] - tangent(i + 1), p[i + 1]);
 			if (i > 0) {
 				s[i].ConnectBeforeStart(s[i - 1]);
