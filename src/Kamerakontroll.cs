@@ -2,8 +2,8 @@ using UnityEngine;
 
 public class Kamerakontroll : MonoBehaviour
 {
-    public Transform target;
     // Target to follow.
+    public Transform target;
     public static bool annakvar = false;
 	
     // Use this for initialization

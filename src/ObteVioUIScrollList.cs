@@ -5,7 +5,7 @@ public class ObteVioUIScrollList : UIScrollList {
 	int fixedNumOfItems = -1;
 	
 	/// <summary>
-	/// This is a little hack on UIScrollList:public void FixedNumOfItems(int i) Call this before Start ()!
+	/// This is a little hack on UIScrollList:public void setFixedNumOfItems(int i) Call this before Start ()!
 	/// The UIScrollList needs this variable to adapt to the different length of cautecoupae presented.
 	/// if set to -1 we won't mess with ObteVioUIScrollList as default.
 	/// 
