@@ -63,7 +63,7 @@ public static class Program
 			JumperInterfaceInterface.style5, JumperInterfaceInterface.score, JumperInterfaceInterface.fall ? "  (fall)" : "");
 	}
 
-	static T List<T> (string name, string url) where T : WebFetcher
+	static T ScrollListFetcher<T> (string name, string url) where T : WebFetcher
 	{
 		GameObject g = new GameObject(name);
 		g.AddComponent<ObteVioUIScrollList>().viewableArea = new Vector2(300, 200);
@@ -76,8 +76,8 @@ public static class Program
 	public static void MenuScene (string data)
 	{
 		GameObject.all.Clear();
-		List<NTOddsGames>("games", data + "games.json").maxGameLength = 5;
-		List<NTOddsNews>("news", data + "news.json");
+		ScrollListFetcher<NTOddsGames>("games", data + "games.json").maxGameLength = 5;
+		ScrollListFetcher<NTOddsNews>("news", data + "news.json");
 		NTOddsBombe bombe = new GameObject("bombe").AddComponent<NTOddsBombe>();
 		bombe.url = data + "campaigns.json";
 		bombe.maxCharacters = 3;
